@@ -2,7 +2,7 @@
  * Checks a typed license number once, then stores the path of a CSV file in the working directory
  * under a current-user registry key. On later starts, Form1_Load finds that key and skips the
  * check. Both routes derive the save-file path from the data path, enable button5 and turn button3
- * into a close button. button5 opens Form6 at most once, guarded by the static EibunTyoValue flag.
+ * into a close button. button5 opens Form6 once at a time, guarded by the static EibunTyoValue flag.
  */
 using Microsoft.Win32;
 
@@ -57,8 +57,8 @@ namespace DorsaRix
         private void button5_Click(object sender, EventArgs e)
         {
             Form6 f6 = new Form6();
-            // The flag is set after Show, and nothing here resets it, so later clicks only show
-            // the error.
+            // The flag is set after Show, and Form6 resets it when it closes, so clicks while the
+            // notebook is open only show the error.
             if (EibunTyoValue == 0)
             {
                 f6.Show();
