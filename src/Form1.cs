@@ -73,8 +73,6 @@ namespace DorsaRix
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            string Current1 = System.IO.Directory.GetCurrentDirectory();
-
             // OpenSubKey returns null before the first successful check, which leaves button5
             // disabled and the license box visible.
             regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\\Belbevan\\EibunTyo");
